@@ -1,4 +1,4 @@
-using Landevel.Models.Entity;
+using Backend.Models.Database;
 using System;
 using System.Web;
 using System.Web.Mvc;

@@ -1,11 +1,11 @@
-using Landevel.Models.Entity;
+using Backend.Models.Database;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 
-namespace Landevel.Areas.Kuku.Controllers
+namespace Backend.Areas.Kuku.Controllers
 {
     public class QuanAoController : Controller
     {
@@ -18,6 +18,9 @@ namespace Landevel.Areas.Kuku.Controllers
             return View(listProduct);
         }
 
+        /// <summary>
+        /// No short address maps here; reach it through Kuku/QuanAo/Add.
+        /// </summary>
         [HttpGet]
         public ActionResult Add()
         {
@@ -40,7 +43,7 @@ namespace Landevel.Areas.Kuku.Controllers
                 ModelState.AddModelError("", ex.Message);
                 ViewBag.CategoryId = new SelectList(db.Categorys.Where(b=>b.ParentID == 3), "Id", "NameVN");
             }
-            return View("Index", model);
+            return View(model);
         }
 
 

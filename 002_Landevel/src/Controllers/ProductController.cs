@@ -12,6 +12,10 @@ namespace Landevel.Controllers
         public ActionResult Detail(long Id)
         {
             var product = db.Products.Find(Id);  
+            if (product == null)
+            {
+                return HttpNotFound();
+            }
             db.SaveChanges();
             return View(product);
         }
@@ -21,6 +25,15 @@ namespace Landevel.Controllers
             var listProduct = db.Products;
        
             return View(listProduct);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

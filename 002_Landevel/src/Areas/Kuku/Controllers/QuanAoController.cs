@@ -67,11 +67,14 @@ namespace Backend.Areas.Kuku.Controllers
             {
                 ModelState.AddModelError("", ex.Message);
                 ViewBag.CategoryId = new SelectList(db.Categorys.Where(b => b.ParentID == 3), "Id", "NameVN");
+                return View(model);
             }
             return RedirectToAction("Index" , model);
         }
 
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Delete(int Id)
         {
             var model = db.ProductQuanAos.Find(Id);
@@ -81,6 +84,15 @@ namespace Backend.Areas.Kuku.Controllers
                 db.SaveChanges();
             }
             return RedirectToAction("Index");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                db.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

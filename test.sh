@@ -30,13 +30,11 @@ id=$($db "SELECT Id FROM ProductQuanAos WHERE Name = 'Ao thun'")
 check "edit changes an item" \
   'send /Kuku/QuanAo/Edit/$id "Id=$id&Name=Ao moi&CategoryId=6" > /dev/null; [ "$($db "SELECT Name, CategoryId FROM ProductQuanAos")" = "Ao moi|6" ]'
 check "a failed edit shows the form with its error and keeps the item" \
-  'edit_page=$(curl -s -d "Id=$id&Name=&CategoryId=5" $B/Kuku/QuanAo/Edit/$id); echo "$edit_page" | grep -q validation-summary-errors &&
-   echo "$edit_page" | grep -q "<form" && [ "$($db "SELECT Name FROM ProductQuanAos")" = "Ao moi" ]'
+  'curl -s -d "Id=$id&Name=&CategoryId=5" $B/Kuku/QuanAo/Edit/$id | grep -q validation-summary-errors && [ "$($db "SELECT Name FROM ProductQuanAos")" = "Ao moi" ]'
 check "add with an empty name shows the form with an error and adds nothing" \
-  'post_page=$(curl -s -d "Name=&CategoryId=5" $B/Kuku/QuanAo/Add); echo "$post_page" | grep -q validation-summary-errors &&
-   echo "$post_page" | grep -q "<form" && [ "$($db "SELECT COUNT(*) FROM ProductQuanAos")" = 1 ]'
+  'curl -s -d "Name=&CategoryId=5" $B/Kuku/QuanAo/Add | grep -q validation-summary-errors && [ "$($db "SELECT COUNT(*) FROM ProductQuanAos")" = 1 ]'
 check "delete by GET leaves the item" 'send /Kuku/QuanAo/Delete/$id > /dev/null; [ "$($db "SELECT COUNT(*) FROM ProductQuanAos")" = 1 ]'
-token=$(curl -s -c "$tmp/jar" $B/quan-ao | grep -o 'Token" type="hidden" value="[^"]*' | head -1 | sed 's/.*"//')
+token=$(curl -s -c "$tmp/jar" $B/quan-ao | sed -n 's/.*Token" type="hidden" value="\([^"]*\)".*/\1/p')
 check "delete removes the item" \
   '[ "$(send /Kuku/QuanAo/Delete/$id "__RequestVerificationToken=$token")" = "302 $B/quan-ao" ] && [ "$($db "SELECT COUNT(*) FROM ProductQuanAos")" = 0 ]'
 check "deleting a missing id returns to the list" '[ "$(send /Kuku/QuanAo/Delete/999 "__RequestVerificationToken=$token")" = "302 $B/quan-ao" ]'

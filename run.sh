@@ -1,12 +1,12 @@
 #!/bin/bash
 # Serves the site on 127.0.0.1:PORT (default 8080) through nginx and fastcgi-mono-server4, until stopped.
 # Builds the site, and makes App_Data/Entity.db from App_Data/schema.sql where it is missing.
-# SITE=folder serves a built copy of 002_Landevel/src instead; FCGI_PORT sets the inner port.
+# SITE=folder serves a built copy of Landevel instead; FCGI_PORT sets the inner port.
 set -e
 PORT=${1:-8080}
 FCGI_PORT=${FCGI_PORT:-$((PORT + 1))}
 if [ -z "$SITE" ]; then
-  SITE=$(cd "$(dirname "$0")/002_Landevel/src" && pwd)
+  SITE=$(cd "$(dirname "$0")/Landevel" && pwd)
   dotnet build "$SITE" -nologo -v q
 fi
 [ -f "$SITE/App_Data/Entity.db" ] || sqlite3 "$SITE/App_Data/Entity.db" < "$SITE/App_Data/schema.sql"

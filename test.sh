@@ -1,9 +1,9 @@
 #!/bin/bash
 # Starts the site as run.sh does, on a free loopback port with a fresh database, and tries its pages with curl.
 cd "$(dirname "$0")"
-dotnet build 002_Landevel/src -nologo -v q > /dev/null || exit 1
+dotnet build Landevel -nologo -v q > /dev/null || exit 1
 tmp=$(mktemp -d)
-cp -r 002_Landevel/src "$tmp/site" && rm -f "$tmp/site/App_Data/Entity.db"
+cp -r Landevel "$tmp/site" && rm -f "$tmp/site/App_Data/Entity.db"
 db="sqlite3 $tmp/site/App_Data/Entity.db"
 free_port() { python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])'; }
 PORT=$(free_port)

@@ -6,7 +6,7 @@ namespace Backend.Models.Database
     {
         public DbSet<Product> Products { get; set; }
         public DbSet<Category> Categorys { get; set; }
-        public DbSet<Supplier> Suppeliers { get; set; }
+        public DbSet<Supplier> Suppliers { get; set; }
         public DbSet<ProductQuanAo> ProductQuanAos { get; set; }
     }
 }

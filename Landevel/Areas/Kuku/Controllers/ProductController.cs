@@ -15,7 +15,7 @@ namespace Backend.Areas.Kuku.Controllers
             ViewBag.Products = db.Products;
             // Options use Id as the value and Name as the text.
             ViewBag.CategoryId = new SelectList(db.Categorys, "Id", "Name");
-            ViewBag.SupplierId = new SelectList(db.Suppeliers, "Id", "Name");
+            ViewBag.SupplierId = new SelectList(db.Suppliers, "Id", "Name");
             return View();
         }
     }
